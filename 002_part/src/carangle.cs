@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class carangle : MonoBehaviour {
+	
+	void Update () {
+		
+		// Sets a new random orientation each frame, so the object tumbles at the frame rate.
+		transform.rotation = Random.rotation;
+	
+	}
+}
