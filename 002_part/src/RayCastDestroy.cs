@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Keeps the score of the run. While the car runs, points gather at runeeer.tyu a second in
+/// gamescore_Temp, which gamescore then follows.
+/// </summary>
+public class RayCastDestroy : MonoBehaviour
+{
+	public static float gamescore, gamescore_Temp;
+
+	void Update ()
+	{
+		if (CarMovement.OnStart && !ColliWithEnemy.GameOver)
+			gamescore_Temp += runeeer.tyu * Time.deltaTime;
+		gamescore = gamescore_Temp;
+	}
+}
