@@ -2,9 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Scenes;
 
 /// <summary>
-/// Records each clone as it wakes: its name, place and time.
+/// Records each clone as it wakes, its name, place and time, and names it by its number.
 /// </summary>
 public class Spawned : MonoBehaviour
 {
@@ -13,6 +14,7 @@ public class Spawned : MonoBehaviour
 	void Awake ()
 	{
 		log.Add (name.Replace ("(Clone)", "") + " " + transform.position + " at " + Time.time.ToString ("0.0"));
+		name = "Spawned" + (log.Count - 1);
 	}
 }
 
@@ -21,11 +23,6 @@ public class Spawned : MonoBehaviour
 /// </summary>
 public class AttachedJobTests : EngineTest
 {
-	static bool[] Shown ()
-	{
-		return new[] { 1, 2, 3 }.Select (i => GameObject.Find ("Car" + i + "/Body").GetComponent<Renderer> ().enabled).ToArray ();
-	}
-
 	static void Cars (bool rendered)
 	{
 		for (int i = 1; i <= 3; i++)

@@ -1,12 +1,14 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts on an empty stand-in engine with no saved data, and reads what the scripts print.
+/// Each test starts on an empty stand-in engine with no saved data, as a new run of the program, and
+/// reads what the scripts print.
 /// </summary>
 public abstract class EngineTest : IDisposable
 {
@@ -17,6 +19,7 @@ public abstract class EngineTest : IDisposable
 	{
 		Engine.Reset (0);
 		PlayerPrefs.DeleteAll ();
+		CarSelectionScreenScript.SelectedCar = 0;
 		Console.SetOut (output);
 	}
 
@@ -40,19 +43,25 @@ public abstract class EngineTest : IDisposable
 		Engine.LoadLevel ("Test");
 	}
 
-	protected static GameObject Make (string name, float x = 0, float y = 0, float z = 0, Transform parent = null)
-	{
-		GameObject go = new GameObject (name);
-		go.transform.parent = parent;
-		go.transform.position = new Vector3 (x, y, z);
-		return go;
-	}
-
 	protected static void Press (KeyCode key)
 	{
 		Input.Press (key);
 		Engine.Frame ();
 		Input.Release (key);
+	}
+
+	/// <summary>Runs the start program's commands.</summary>
+	protected string Do (params string[] commands)
+	{
+		foreach (string command in commands)
+			Program.Run (command);
+		return Printed ();
+	}
+
+	/// <summary>Which of the cars Car1-Car3 show their Body.</summary>
+	protected static bool[] Shown ()
+	{
+		return new[] { 1, 2, 3 }.Select (i => GameObject.Find ("Car" + i + "/Body").GetComponent<Renderer> ().enabled).ToArray ();
 	}
 
 	/// <summary>Clicks at a point given in fractions of the screen, and runs that frame.</summary>

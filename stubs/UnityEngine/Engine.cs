@@ -38,7 +38,10 @@ namespace UnityEngine
 			internal int frame;
 		}
 
-		/// <summary>For the host: clears every object, scene, prefab, input and the clock.</summary>
+		/// <summary>
+		/// For the host: a new run of the player. Clears every object, scene, prefab, input and the
+		/// clock, and reads the saved PlayerPrefs again.
+		/// </summary>
 		public static void Reset (int seed)
 		{
 			objects.Clear ();
@@ -56,6 +59,7 @@ namespace UnityEngine
 			Input.mouseHeld = false;
 			Input.acceleration = Vector3.zero;
 			Random.source = new System.Random (seed);
+			PlayerPrefs.saved = null;
 		}
 
 		/// <summary>
@@ -87,6 +91,7 @@ namespace UnityEngine
 				if (go.transform.parent == null && !go.kept)
 					Remove (go);
 			SceneName = name;
+			Drawn.Clear ();
 			building = true;
 			Scenes [name] ();
 			building = false;

@@ -82,7 +82,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		const string FileName = "PlayerPrefs.txt";
-		static Dictionary<string, string> saved;
+		internal static Dictionary<string, string> saved;
 
 		static Dictionary<string, string> Saved
 		{
