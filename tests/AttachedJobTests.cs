@@ -304,6 +304,8 @@ public class AttachedJobTests : EngineTest
 		Assert.Null (GameObject.Find ("Car1"));
 		Engine.Frame ();
 		Assert.False (sparks.enableEmission);
+		Press (KeyCode.B);
+		Assert.NotNull (GameObject.Find ("Car1"));
 
 		AudioListener listener = GameObject.Find ("Main Camera").GetComponent<AudioListener> ();
 		Press (KeyCode.G);

@@ -5,6 +5,9 @@ using UnityEngine;
 /// </summary>
 public class Activate : MonoBehaviour {
 	
+	// The Car1 that A hid. Find sees active objects only, so B shows it through this.
+	GameObject hiddenCar;
+	
 	// Use this for initialization
 	void Start () {
 	
@@ -14,10 +17,10 @@ public class Activate : MonoBehaviour {
 	void Update () {
 		
 		if (Input.GetKeyDown (KeyCode.A))
-			GameObject.Find ("Car1").SetActive (false);
+			(hiddenCar = GameObject.Find ("Car1")).SetActive (false);
 		
 		if (Input.GetKeyDown (KeyCode.B))
-			GameObject.Find ("Car1").SetActive (true);		
+			(hiddenCar ?? GameObject.Find ("Car1")).SetActive (true);		
 
 
 	}
