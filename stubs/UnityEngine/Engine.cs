@@ -108,7 +108,7 @@ namespace UnityEngine
 			foreach (GameObject go in Live ())
 				foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour> ().ToArray ())
 					foreach (Routine r in mb.routines.ToArray ())
-						if (r.frame < frameCount && time >= r.resumeAt - 1e-6 && !mb.destroyed)
+						if (r.frame < frameCount && time >= r.resumeAt - 1e-6)
 							Resume (mb, r);
 			Drawn.Clear ();
 			GUI.enabled = true;
@@ -226,23 +226,19 @@ namespace UnityEngine
 
 		static void Forget (GameObject go)
 		{
-			go.destroyed = true;
 			objects.Remove (go);
-			foreach (Component c in go.components)
-				c.destroyed = true;
 			foreach (Transform child in go.transform.children)
 				Forget (child.gameObject);
 		}
 
 		static void Remove (Component c)
 		{
-			c.destroyed = true;
 			c.gameObject.components.Remove (c);
 		}
 
 		static IEnumerable<GameObject> Live ()
 		{
-			return objects.ToArray ().Where (go => !go.destroyed && go.activeInHierarchy);
+			return objects.ToArray ().Where (go => go.activeInHierarchy);
 		}
 
 		static void Wake (Component c)
@@ -264,7 +260,7 @@ namespace UnityEngine
 						Wake (c);
 				foreach (GameObject go in Live ())
 					foreach (Behaviour b in go.components.OfType<Behaviour> ().ToArray ())
-						if (!b.started && b.enabled && !b.destroyed) {
+						if (!b.started && b.enabled) {
 							b.started = more = true;
 							Send (b, "Start");
 						}
@@ -275,7 +271,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in Live ())
 				foreach (Behaviour b in go.components.OfType<Behaviour> ().ToArray ())
-					if (b.started && b.enabled && !b.destroyed && !go.destroyed)
+					if (b.started && b.enabled)
 						Send (b, message);
 		}
 

@@ -37,7 +37,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		public string tag = "Untagged";
-		internal bool activeSelf = true, kept, destroyed;
+		internal bool activeSelf = true, kept;
 		internal readonly List<Component> components = new List<Component> ();
 
 		public GameObject () : this ("New Game Object")
@@ -113,7 +113,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
-		internal bool awoken, started, destroyed;
+		internal bool awoken, started;
 
 		public Transform transform { get { return gameObject.transform; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
