@@ -95,7 +95,7 @@ namespace UnityEngine
 			building = true;
 			Scenes [name] ();
 			building = false;
-			WakeAll ();
+			AwakeAll ();
 		}
 
 		/// <summary>One frame of Time.deltaTime.</summary>
@@ -247,6 +247,13 @@ namespace UnityEngine
 			Send (c, "Awake");
 		}
 
+		static void AwakeAll ()
+		{
+			foreach (GameObject go in Live ())
+				foreach (Component c in go.components.ToArray ().Where (c => !c.awoken))
+					Wake (c);
+		}
+
 		/// <summary>
 		/// New components get Awake, then Start, including those that these create.
 		/// </summary>
@@ -255,9 +262,7 @@ namespace UnityEngine
 			bool more = true;
 			while (more) {
 				more = false;
-				foreach (GameObject go in Live ())
-					foreach (Component c in go.components.ToArray ().Where (c => !c.awoken))
-						Wake (c);
+				AwakeAll ();
 				foreach (GameObject go in Live ())
 					foreach (Behaviour b in go.components.OfType<Behaviour> ().ToArray ())
 						if (!b.started && b.enabled) {
