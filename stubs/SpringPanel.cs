@@ -25,9 +25,10 @@ public class SpringPanel : MonoBehaviour
 	void Update ()
 	{
 		Vector3 gap = target - transform.localPosition;
-		float step = 1 - (float)System.Math.Exp (-strength * Time.deltaTime);
-		transform.localPosition = gap.sqrMagnitude < 0.0001f ? target : transform.localPosition + gap * step;
-		if (transform.localPosition.x == target.x && transform.localPosition.y == target.y && transform.localPosition.z == target.z)
+		if (gap.sqrMagnitude < 0.0001f) {
+			transform.localPosition = target;
 			enabled = false;
+		} else
+			transform.localPosition += gap * (1 - (float)System.Math.Exp (-strength * Time.deltaTime));
 	}
 }

@@ -21,7 +21,6 @@ namespace UnityEngine
 		/// <summary>Set by Application.Quit: the run is over.</summary>
 		public static bool Quitting { get; internal set; }
 
-		internal static double time;
 		internal static string pendingLevel;
 		static int frameCount;
 		static readonly List<GameObject> objects = new List<GameObject> ();
@@ -30,6 +29,8 @@ namespace UnityEngine
 		static HashSet<Tuple<Collider, Collider>> touching = new HashSet<Tuple<Collider, Collider>> ();
 		static bool building, buildingPrefab;
 		static float[] click;
+
+		internal static double time { get { return frameCount * 0.02; } }
 
 		internal class Routine
 		{
@@ -50,7 +51,7 @@ namespace UnityEngine
 			destroys.Clear ();
 			touching.Clear ();
 			Drawn.Clear ();
-			time = frameCount = 0;
+			frameCount = 0;
 			SceneName = pendingLevel = null;
 			Quitting = false;
 			click = null;
@@ -125,7 +126,6 @@ namespace UnityEngine
 			Input.down.Clear ();
 			Input.touches = new Touch[0];
 			frameCount++;
-			time = frameCount * 0.02;
 			if (pendingLevel != null) {
 				string level = pendingLevel;
 				pendingLevel = null;
@@ -159,7 +159,7 @@ namespace UnityEngine
 			foreach (FieldInfo f in c.GetType ().GetFields ())
 				if (f.FieldType == typeof (GUIStyle) && f.GetValue (c) == null)
 					f.SetValue (c, new GUIStyle ());
-			if (!building && !buildingPrefab && go.activeInHierarchy && objects.Contains (go))
+			if (!building && go.activeInHierarchy && objects.Contains (go))
 				Wake (c);
 			return c;
 		}
@@ -184,13 +184,10 @@ namespace UnityEngine
 
 		internal static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation)
 		{
-			bool outer = building;
-			building = true;
 			GameObject copy = Copy (original, null);
 			copy.name = original.name + "(Clone)";
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			building = outer;
 			if (!building)
 				foreach (Component c in copy.GetComponentsInChildren<Component> ())
 					Wake (c);
