@@ -94,11 +94,15 @@ public class SceneJobTests : EngineTest
 	public void CarSelectionMusicExitPanelAndReset ()
 	{
 		Program.Start ();
-		Do ("click 0.7 0.3", "click 0.1 0.9", "click 0.1 0.9");
+		Do ("click 0.7 0.3", "click 0.1 0.9");
 		AudioSource music = GameObject.Find ("CarSelectionScreen").GetComponent<AudioSource> ();
 		Assert.True (music.mute);
 		Assert.Equal (1, PlayerPrefs.GetInt ("AudioStatus"));
+		Engine.LoadLevel ("CarSelectionScreen");
 		Assert.Contains ("\"\" Mute_Button", Do ("wait 0.02", "screen"));
+		music = GameObject.Find ("CarSelectionScreen").GetComponent<AudioSource> ();
+		Assert.True (music.mute);
+		Assert.Equal (1, PlayerPrefs.GetInt ("AudioStatus"));
 		Do ("click 0.1 0.9");
 		Assert.False (music.mute);
 		Assert.Equal (0, PlayerPrefs.GetInt ("AudioStatus"));

@@ -70,6 +70,7 @@ public class CarSelectionScreenScript : MonoBehaviour
 	void Start ()
 	{
 		SelButDisp = true;
+		VolButtPrss = true;
 		ButtonEvent = GameObject.Find ("Events");
 		Gamefont.font = (Font)Resources.Load ("GUI_Screens/ERASMD");
 		Gamefont.fontSize = 15;
@@ -205,8 +206,8 @@ public class CarSelectionScreenScript : MonoBehaviour
 		onetime = false;
 	}
 	/// <summary>
-	/// Flips the mute state. The first call unmutes and saves AudioStatus 0; the next mutes and
-	/// saves 1, which CarMovement reads in play.
+	/// Flips the mute state. The first call mutes and saves AudioStatus 1, which CarMovement reads
+	/// in play; the next unmutes and saves 0.
 	/// </summary>
 	public void Toggle ()
 	{
