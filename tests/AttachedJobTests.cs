@@ -184,7 +184,7 @@ public class AttachedJobTests : EngineTest
 				car.tag = "CarVal3";
 				Make ("Cube0", 0, 0, 0, car.transform);
 				Make ("Cube1", 5, 0, 0, car.transform);
-				Make ("Wall", 0, 0, -2.5f).AddComponent<Collider> ();
+				Make ("Wall", 0, 0, -2.55f).AddComponent<Collider> ();
 				if (dictionaryVersion)
 					car.AddComponent<CarVal1RayCast> ();
 				else

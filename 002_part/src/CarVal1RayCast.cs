@@ -87,9 +87,9 @@ public class CarVal1RayCast : MonoBehaviour
 				// at 1.5 gives 7.
 				Nos=1;
 				Debug.DrawLine (RaycastCube [i].transform.position, HittpointArr [i].point, Color.red);
-				// Exact float match; any other distance uses the second table, and untagged cars
-				// leave Nos at 1.
-				if (HittpointArr [i].distance == 2f) 
+				// A hit from 2 to the ray's 2.1 end uses the first table, a closer one the second,
+				// and untagged cars leave Nos at 1.
+				if (HittpointArr [i].distance >= 2f) 
 				{
 					switch (gameObject.tag) 
 					{

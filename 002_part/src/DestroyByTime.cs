@@ -73,9 +73,9 @@ public class DestroyByTime : MonoBehaviour
                         Debug.DrawLine(RaycastCube[i].transform.position, HittpointArr[i].point, Color.red);
 
 
-                        // A hit at exactly distance 2 takes the smaller bonus, and any other
-                        // distance the larger. For CarVal3 that is 1+5 = 6 against 1+6 = 7.
-                        if (HittpointArr[i].distance == 2)
+                        // A hit from distance 2 to the ray's end takes the smaller bonus, and a
+                        // closer one the larger. For CarVal3 that is 1+5 = 6 against 1+6 = 7.
+                        if (HittpointArr[i].distance >= 2)
                         {
                             // Tags not listed add nothing, leaving Nos at 1.
                             switch (gameObject.tag)
