@@ -34,7 +34,7 @@ public class MenuScreens : MonoBehaviour {
 		
 	void OnGUI(){
 		
-		if(GUI.Button (new Rect ((Screen.width) * 0.63f , Screen.height * 0.233f, Screen.width * 0.315f, Screen.height * 0.28f), string.Empty, PlayBtn) ){
+		if(GUI.Button (new Rect ((Screen.width) * 0.63f , Screen.height * 0.233f, Screen.width * 0.315f, Screen.height * 0.28f), string.Empty, PlayBtn) && !exitpop){
 			Application.LoadLevel("CarSelectionScreen");
 		}
 		

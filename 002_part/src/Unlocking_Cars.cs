@@ -22,12 +22,12 @@ public class Unlocking_Cars : MonoBehaviour {
 		
 		carvalue = PlayerPrefs.GetInt ("carvalue");
 		
-		RayCastDestroy.gamescore = High_score;
 		ColliWithEnemy.decision = mydecision;
 		
 		AllVariables.currentcar = carvalue;
 		
 		High_score = PlayerPrefs.GetFloat("High_score");
+		RayCastDestroy.gamescore = High_score;
 		
 		
 		

@@ -49,15 +49,14 @@ public class tiltcar : MonoBehaviour {
 				dir.Normalize();
 			dir *= Time.deltaTime;
 			transform.Translate(dir * TiltCarSpeed, Space.World);
-			// Exact comparison with -4: it matches only when startx is 0 and the clamp hit the
-			// left limit.
-			if(pos.x ==-4)
+			// Matches when the clamp hit the left limit.
+			if(pos.x ==startx-4)
 			{
 				SideParticleEmitter1.GetComponent<ParticleSystem>().enableEmission = true;
 			}else{
 				SideParticleEmitter1.GetComponent<ParticleSystem>().enableEmission = false;
 			}
-			if(pos.x ==4)
+			if(pos.x ==startx+4)
 			{
 				SideParticleEmitter.GetComponent<ParticleSystem>().enableEmission = true;
 			}else{
