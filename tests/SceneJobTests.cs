@@ -225,7 +225,7 @@ public class SceneJobTests : EngineTest
 		Do ("wait 3");
 		float before = RayCastDestroy.gamescore;
 		Do ("wait 1");
-		Assert.Equal (runeeer.tyu, RayCastDestroy.gamescore - before, 0);
+		Assert.Equal (runeeer.ScorePerSecond, RayCastDestroy.gamescore - before, 0);
 		Do ("key Alpha1");
 		UntilGameOver ();
 		Do ("wait 0.1");

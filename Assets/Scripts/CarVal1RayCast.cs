@@ -14,7 +14,7 @@ public class CarVal1RayCast : MonoBehaviour
     public GUIStyle HealthStyle;
     float AmountToIncrese,Nos;
     //Score Value Dictionary To Differentiate each other cars total score
-    private static Dictionary<string, int> az = new Dictionary<string, int>()
+    private static Dictionary<string, int> ScoreByTag = new Dictionary<string, int>()
 	{
 	{"CarVal1", 1},	
 	{"CarVal2", 2},	
@@ -25,7 +25,7 @@ public class CarVal1RayCast : MonoBehaviour
 	
 	};
 	//Score Value if Some Other Car Collides With the Enemy Car , Similar to Above
-	private static Dictionary<string, int> ba = new Dictionary<string, int>()
+	private static Dictionary<string, int> CollisionScoreByTag = new Dictionary<string, int>()
 	{
 	{"CarVal1", 2},	
 	{"CarVal2", 5},	
@@ -60,21 +60,21 @@ public class CarVal1RayCast : MonoBehaviour
 		
 	}
 	public float timer=0;
-	bool destToBool=true;
+	bool castRays=true;
 	// Update is called once per frame
 	void Update ()
 	{
 		print (Nos);
-		// After 10 s destToBool turns false. Nothing in this class sets it true again, so
+		// After 10 s castRays turns false. Nothing in this class sets it true again, so
 		// raycasting stops while timer keeps cycling.
 		timer += Time.deltaTime;
 		if (timer > 10f) 
 		{
-			destToBool=false;
+			castRays=false;
 			timer=0;
 		}
 
-		if (destToBool) 
+		if (castRays) 
 		{
 
 		for (int i = 0; i < 2; i++) 

@@ -19,7 +19,7 @@ public class DestroyByTime : MonoBehaviour
     public GameObject[] RaycastCube;
     public int score;
     bool ScoreIncreBool;
-    bool destToBool = true;
+    bool castRays = true;
     bool DestroyBool;
     public GameObject explosion;
     public GUIStyle HealthStyle;
@@ -49,15 +49,15 @@ public class DestroyByTime : MonoBehaviour
     {
         print(Nos);
         timer+= Time.deltaTime;
-        // Nothing sets destToBool back to true, so raycasting stops for good after 10 seconds
+        // Nothing sets castRays back to true, so raycasting stops for good after 10 seconds
         // while the timer keeps cycling.
         if (timer > 10)
         {
-            destToBool = false;
+            castRays = false;
             timer = 0;
         }
         
-        if (destToBool)
+        if (castRays)
         {
             for (int i = 0; i < 2; i++)
             {

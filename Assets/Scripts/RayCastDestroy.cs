@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Keeps the score of the run. While the car runs, points gather at runeeer.tyu a second in
+/// Keeps the score of the run. While the car runs, points gather at runeeer.ScorePerSecond in
 /// gamescore_Temp, which gamescore then follows.
 /// </summary>
 public class RayCastDestroy : MonoBehaviour
@@ -11,7 +11,7 @@ public class RayCastDestroy : MonoBehaviour
 	void Update ()
 	{
 		if (CarMovement.OnStart && !ColliWithEnemy.GameOver)
-			gamescore_Temp += runeeer.tyu * Time.deltaTime;
+			gamescore_Temp += runeeer.ScorePerSecond * Time.deltaTime;
 		gamescore = gamescore_Temp;
 	}
 }

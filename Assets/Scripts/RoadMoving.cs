@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class RoadMoving : MonoBehaviour {
 	
-	public static GameObject MyC;
+	public static GameObject NewRoad;
 	public static Vector3 C;
 	public static float Pad;
 	public static float distance;
@@ -36,15 +36,15 @@ public class RoadMoving : MonoBehaviour {
 		                                 GameObject.Find("Road"+Num).transform.position.y,
 		                                 GameObject.Find("Road"+Num).transform.position.z);
 		
-		MyC = (GameObject)Instantiate(Resources.Load("Road"),
+		NewRoad = (GameObject)Instantiate(Resources.Load("Road"),
 		                              new Vector3(myPosition.x, 1, myPosition.z+2564.483F), Quaternion.identity);
 		
 		
 		// Incrementing before naming makes the next call find this new piece as Road+Num.
 		Num ++;
-		MyC.gameObject.name ="Road"+ Num ;
+		NewRoad.gameObject.name ="Road"+ Num ;
 		
-		RoadName = MyC.gameObject.name;
+		RoadName = NewRoad.gameObject.name;
 		
 		
 	}

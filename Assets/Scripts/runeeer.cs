@@ -1,14 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Turns the car's speed into the enemy spawn interval and the value tyu, and moves that speed with
-/// touch input.
+/// Turns the car's speed into the enemy spawn interval and the score per second, and moves that speed
+/// with touch input.
 /// </summary>
 public class runeeer : MonoBehaviour {
 private  float tmp_speed;
 	private float cspeed;
 	private float cspeedcom;
-		private float condition;
+		private float ScoreRateRise;
 	private  float Center;         // Control Point
     private  float Maximum;        // Maximum Value
     private  float Minimum;        // Minimum Value
@@ -22,25 +22,25 @@ private  float tmp_speed;
 	public GameObject someParticleEmitter1;
 	public bool paused=false;
 	public static float MySpeed;
-	public static float tyu;
+	public static float ScorePerSecond;
 	public static bool BonusPointTrig;
 	// Use this for initialization
 	void Start () {
 		cspeedcom=1;
 		BonusPointTrig = false;
-				// If the selected car is not 1, 2 or 3, condition stays 0, so tyu holds at 20 once
-				// Speed reaches 20.
+				// If the selected car is not 1, 2 or 3, ScoreRateRise stays 0, so ScorePerSecond holds at
+				// 20 once Speed reaches 20.
 				if(PlayerPrefs.GetInt("SelectdCar_Current")==3)
 				{
-					condition = 355.0f;
+					ScoreRateRise = 355.0f;
 				}
 				else if(PlayerPrefs.GetInt("SelectdCar_Current")==2)
 				{
-					condition = 330.0f;
+					ScoreRateRise = 330.0f;
 				}
 				else if(PlayerPrefs.GetInt("SelectdCar_Current")==1)
 				{
-					condition = 180.0f;
+					ScoreRateRise = 180.0f;
 				}
 				else{}
 
@@ -81,12 +81,12 @@ private  float tmp_speed;
 		  			Minimum1    = 0.0f;
 		  			Maximum1    = 50.0f;
 		   if (Speed <Center1) {
-		      // Speed 10 gives 10. Speed 50 with condition 330 gives 30*330/30+20 = 350.
-		      tyu     = (Speed - Minimum1) * 20.0f / (Center1 - Minimum1);
+		      // Speed 10 gives 10. Speed 50 with ScoreRateRise 330 gives 30*330/30+20 = 350.
+		      ScorePerSecond     = (Speed - Minimum1) * 20.0f / (Center1 - Minimum1);
 		   }
 		   else {
-		     tyu     = (Speed - Center1) * condition / (Maximum1 - Center1);
-			tyu = tyu +20.0f;
+		     ScorePerSecond     = (Speed - Center1) * ScoreRateRise / (Maximum1 - Center1);
+			ScorePerSecond = ScorePerSecond +20.0f;
 		   }
 		   
 		   
