@@ -47,7 +47,7 @@ public class CarMovement : MonoBehaviour
 		// lookups by that name find it whichever car was chosen.
 		PlayerCar =  Instantiate (Resources.Load ("Car" + PlayerPrefs.GetInt ("SelectdCar")), GameObject.Find ("CarPos").transform.position, Quaternion.identity) as GameObject; 
 	
-		PlayerCar.gameObject.name = "Car1";
+		PlayerCar.name = "Car1";
 		
 		PlayerCar.transform.parent = GameObject.Find ("player_car").transform;
 

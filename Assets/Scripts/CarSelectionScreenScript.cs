@@ -279,7 +279,7 @@ public class CarSelectionScreenScript : MonoBehaviour
 		{
 			if (GUI.Button (new Rect (Screen.width * 0.792f, Screen.height * 0.36f, Screen.width * 0.08f, Screen.height * 0.3f), string.Empty, NextButton)) 
 			{
-				ButtonEvent.GetComponent<AudioSource> ().audio.Play ();
+				ButtonEvent.GetComponent<AudioSource> ().Play ();
 				SelectedCar++;
 				
 				StartfTimer = true;
@@ -299,7 +299,7 @@ public class CarSelectionScreenScript : MonoBehaviour
 		{
 			if (GUI.Button (new Rect (Screen.width * 0.135f, Screen.height * 0.36f, Screen.width * 0.08f, Screen.height * 0.3f), string.Empty, PreviousButton)) 
 			{
-				ButtonEvent.GetComponent<AudioSource> ().audio.Play ();
+				ButtonEvent.GetComponent<AudioSource> ().Play ();
 				SelectedCar--;				
 				StartbTimer = true;
 				carconfirmdisp = false;
@@ -337,14 +337,14 @@ public class CarSelectionScreenScript : MonoBehaviour
 				if (GUI.Button (new Rect (Screen.width * 0.7f, Screen.height * 0.83f, Screen.width * 0.25f, Screen.height * 0.16f), string.Empty, PlayButton)) 
 				{
 					GUI.Box (new Rect (Screen.width * 0.39f, Screen.height * 0.40f, Screen.width * 0.22f, Screen.height * 0.14f), string.Empty, firstselect);
-					ButtonEvent.GetComponent<AudioSource> ().audio.Play ();
+					ButtonEvent.GetComponent<AudioSource> ().Play ();
 				}
 			}
 			// Invisible button over the Select box; it takes the Select click even after
 			// SelButDisp turns off.
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.84f, Screen.width * 0.22f, Screen.height * 0.14f), string.Empty,GUIStyle.none)) 
 			{
-				ButtonEvent.GetComponent<AudioSource> ().audio.Play ();
+				ButtonEvent.GetComponent<AudioSource> ().Play ();
 				carconfirmdisp = true;
 				SelButDisp = false;
 			}

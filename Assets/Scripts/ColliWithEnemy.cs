@@ -93,11 +93,9 @@ public class ColliWithEnemy : MonoBehaviour {
             // The explosion instance is removed after two seconds.
             Destroy(inst, 2.0f);
             timessStart = true;
-            string ss = "";
-            ss = gameObject.transform.parent.name;
             transform.Translate(Vector3.back * Time.deltaTime);
             eventscore.GetComponent<AudioSource>().clip = (AudioClip)Resources.Load("Sounds/06_Crash_Sound");
-            eventscore.GetComponent<AudioSource>().audio.Play();
+            eventscore.GetComponent<AudioSource>().Play();
             GameObject.Find("EventBG").GetComponent<AudioSource>().loop = false;
             // The ad comes at 1.0 s, after the game-over panel has started springing in at about
             // 0.5 s.

@@ -26,7 +26,7 @@ public class PlaneGeneration : MonoBehaviour {
 
 
 			TerrainIndex ++;
-			Inst.gameObject.name ="Plane_Terrain"+ TerrainIndex;
+			Inst.name ="Plane_Terrain"+ TerrainIndex;
 		}
 
 		// Zincre drops by one per frame, so its rate follows the frame rate.

@@ -42,9 +42,9 @@ public class RoadMoving : MonoBehaviour {
 		
 		// Incrementing before naming makes the next call find this new piece as Road+Num.
 		Num ++;
-		NewRoad.gameObject.name ="Road"+ Num ;
+		NewRoad.name ="Road"+ Num ;
 		
-		RoadName = NewRoad.gameObject.name;
+		RoadName = NewRoad.name;
 		
 		
 	}

@@ -25,17 +25,6 @@ public class Sound_SFX : MonoBehaviour {
 	
 	private bool OneTime;
 	
-	private bool O1;
-	private bool O2;
-	private bool O3;
-	private bool O4;
-	private bool O5;
-	private bool O6;
-	private bool O7;
-	private bool O8;
-	private bool O9;
-	private bool O10;
-	
 	public static int playsound;
 	
 	void Start () {
@@ -45,7 +34,7 @@ public class Sound_SFX : MonoBehaviour {
 		// All buttons share this AudioSource. Setting its clip and calling Play restarts playback
 		// with the new clip.
 		GO = new GameObject();
-		GO.gameObject.name = "Ref";
+		GO.name = "Ref";
 		GO.AddComponent<AudioSource>();
 		
 		// If a texture is missing or is not a Texture2D, the "as" cast gives null and the button
@@ -81,86 +70,60 @@ public class Sound_SFX : MonoBehaviour {
 		if (GUI.Button(new Rect(Screen.width*0.2f,Screen.height*0.2f, Screen.width*0.1f,Screen.height*0.1f),string.Empty,OneButton))
 		{
 			
-			// The flag is set just before it is tested, so the clip plays on every click.
-			O1 = true;
-			if(O1)
-			{
-				// A missing asset gives a null clip, and nothing is heard. An asset of another
-				// type makes the cast throw.
-				Audio_clip = (AudioClip)Resources.Load("Sounds/01_Loading_MainMenu");
-				GO.GetComponent<AudioSource>().clip = Audio_clip;
-				GO.GetComponent<AudioSource>().playOnAwake = false;
-				// audio resolves to the AudioSource on GO, the same component configured above.
-				GO.GetComponent<AudioSource>().audio.Play();
-			}
+			// A missing asset gives a null clip, and nothing is heard. An asset of another
+			// type makes the cast throw.
+			Audio_clip = (AudioClip)Resources.Load("Sounds/01_Loading_MainMenu");
+			GO.GetComponent<AudioSource>().clip = Audio_clip;
+			GO.GetComponent<AudioSource>().playOnAwake = false;
+			GO.GetComponent<AudioSource>().Play();
 			
 		}
 		
 		if (GUI.Button(new Rect(Screen.width*0.4f,Screen.height*0.2f, Screen.width*0.1f,Screen.height*0.1f),string.Empty,TwoButton))
 		{
 			
-			O2 = true;
-			if(O2)
-			{
-				Audio_clip = (AudioClip)Resources.Load("Sounds/02_Button_PressSFX");
-				GO.GetComponent<AudioSource>().clip = Audio_clip;
-				GO.GetComponent<AudioSource>().playOnAwake = false;
-				GO.GetComponent<AudioSource>().audio.Play();
-			}
+			Audio_clip = (AudioClip)Resources.Load("Sounds/02_Button_PressSFX");
+			GO.GetComponent<AudioSource>().clip = Audio_clip;
+			GO.GetComponent<AudioSource>().playOnAwake = false;
+			GO.GetComponent<AudioSource>().Play();
 			
 		}
 		
 		if (GUI.Button(new Rect(Screen.width*0.6f,Screen.height*0.2f, Screen.width*0.1f,Screen.height*0.1f),string.Empty,ThreeButton))
 		{
 			
-			O3 = true;
-			if(O3)
-			{
-				Audio_clip = (AudioClip)Resources.Load("Sounds/06_Crash_Sound");
-				GO.GetComponent<AudioSource>().clip = Audio_clip;
-				GO.GetComponent<AudioSource>().playOnAwake = false;
-				GO.GetComponent<AudioSource>().audio.Play();
-			}
+			Audio_clip = (AudioClip)Resources.Load("Sounds/06_Crash_Sound");
+			GO.GetComponent<AudioSource>().clip = Audio_clip;
+			GO.GetComponent<AudioSource>().playOnAwake = false;
+			GO.GetComponent<AudioSource>().Play();
 		}
 		
 		
 		if (GUI.Button(new Rect(Screen.width*0.2f,Screen.height*0.4f, Screen.width*0.1f,Screen.height*0.1f),string.Empty,FourButton))
 		{
 			
-			O4 = true;
-			if(O4)
-			{
-				Audio_clip = (AudioClip)Resources.Load("Sounds/03_Car_Engine_Sound");
-				GO.GetComponent<AudioSource>().clip = Audio_clip;
-				GO.GetComponent<AudioSource>().playOnAwake = false;
-				GO.GetComponent<AudioSource>().audio.Play();
-			}
+			Audio_clip = (AudioClip)Resources.Load("Sounds/03_Car_Engine_Sound");
+			GO.GetComponent<AudioSource>().clip = Audio_clip;
+			GO.GetComponent<AudioSource>().playOnAwake = false;
+			GO.GetComponent<AudioSource>().Play();
 		}
 		
 		if (GUI.Button(new Rect(Screen.width*0.4f,Screen.height*0.4f, Screen.width*0.1f,Screen.height*0.1f),string.Empty,FiveButton))
 		{
 			
-			O5 = true;
-			if(O5)
-			{
-				Audio_clip = (AudioClip)Resources.Load("Sounds/04_Cars_Passingby_Sound1");
-				GO.GetComponent<AudioSource>().clip = Audio_clip;
-				GO.GetComponent<AudioSource>().playOnAwake = false;
-				GO.GetComponent<AudioSource>().audio.Play();
-			}
+			Audio_clip = (AudioClip)Resources.Load("Sounds/04_Cars_Passingby_Sound1");
+			GO.GetComponent<AudioSource>().clip = Audio_clip;
+			GO.GetComponent<AudioSource>().playOnAwake = false;
+			GO.GetComponent<AudioSource>().Play();
 			
 		}
 		
 		if (GUI.Button(new Rect(Screen.width*0.6f,Screen.height*0.4f, Screen.width*0.1f,Screen.height*0.1f),string.Empty,SixButton))
 		{
-			O6 = true;
-			if(O6)
-			{
-				Audio_clip = (AudioClip)Resources.Load("Sounds/04_Cars_Passingby_Sound2");
-				GO.GetComponent<AudioSource>().clip = Audio_clip;
-				GO.GetComponent<AudioSource>().playOnAwake = false;
-				GO.GetComponent<AudioSource>().audio.Play();
-			}
+			Audio_clip = (AudioClip)Resources.Load("Sounds/04_Cars_Passingby_Sound2");
+			GO.GetComponent<AudioSource>().clip = Audio_clip;
+			GO.GetComponent<AudioSource>().playOnAwake = false;
+			GO.GetComponent<AudioSource>().Play();
 			
 		}
 		
@@ -168,27 +131,19 @@ public class Sound_SFX : MonoBehaviour {
 		// Nine sits at column 0.6, row 0.6. Zero is alone on the bottom row, at column 0.4.
 		if (GUI.Button(new Rect(Screen.width*0.6f,Screen.height*0.6f, Screen.width*0.1f,Screen.height*0.1f),string.Empty,NineButton))
 		{
-			O9 = true;
-			if(O9)
-			{
-				Audio_clip = (AudioClip)Resources.Load("Sounds/05_Drifting_Sound1");
-				GO.GetComponent<AudioSource>().clip = Audio_clip;
-				GO.GetComponent<AudioSource>().playOnAwake = false;
-				GO.GetComponent<AudioSource>().audio.Play();
-			}
+			Audio_clip = (AudioClip)Resources.Load("Sounds/05_Drifting_Sound1");
+			GO.GetComponent<AudioSource>().clip = Audio_clip;
+			GO.GetComponent<AudioSource>().playOnAwake = false;
+			GO.GetComponent<AudioSource>().Play();
 			
 		}
 		
 		if (GUI.Button(new Rect(Screen.width*0.4f,Screen.height*0.8f, Screen.width*0.1f,Screen.height*0.1f),string.Empty,ZeroButton))
 		{
-			O10 = true;
-			if(O10)
-			{
-				Audio_clip = (AudioClip)Resources.Load("Sounds/05_Drifting_Sound2");
-				GO.GetComponent<AudioSource>().clip = Audio_clip;
-				GO.GetComponent<AudioSource>().playOnAwake = false;
-				GO.GetComponent<AudioSource>().audio.Play();
-			}
+			Audio_clip = (AudioClip)Resources.Load("Sounds/05_Drifting_Sound2");
+			GO.GetComponent<AudioSource>().clip = Audio_clip;
+			GO.GetComponent<AudioSource>().playOnAwake = false;
+			GO.GetComponent<AudioSource>().Play();
 			
 		}
 		

@@ -57,10 +57,10 @@ public class TimeController : MonoBehaviour {
 			// The bound is tested on this object's x. The move applies the DiffVal left by the
 			// previous press: the first press moves by 0, and a press after a left press moves by
 			// -3.2.
-			if(transform.localPosition.x + DiffVal<5 && !GameObject.Find("player_car").gameObject.animation.IsPlaying("Right_11111")&& !GameObject.Find("player_car").gameObject.animation.IsPlaying("Left_11111"))
+			if(transform.localPosition.x + DiffVal<5 && !GameObject.Find("player_car").animation.IsPlaying("Right_11111")&& !GameObject.Find("player_car").animation.IsPlaying("Left_11111"))
 			{
 				
-				GameObject.Find("player_car").gameObject.animation.Play("Left_11111");
+				GameObject.Find("player_car").animation.Play("Left_11111");
 				
 				// y is pinned to 1.11 and z to 0 on every move.
 				GameObject.Find("player_car").transform.localPosition = new Vector3(GameObject.Find("player_car").transform.localPosition.x + DiffVal, 1.11f, 0);
@@ -76,10 +76,10 @@ public class TimeController : MonoBehaviour {
 		
 		if(Input.GetKeyDown(KeyCode.RightArrow) || GUI.Button(new Rect(Screen.width/2+50,10,Screen.width/2,Screen.height - 50),string.Empty,GUIStyle.none))
 		{
-			if(transform.localPosition.x + DiffVal<20 && !GameObject.Find("player_car").gameObject.animation.IsPlaying("Right_11111")&& !GameObject.Find("player_car").gameObject.animation.IsPlaying("Left_11111"))
+			if(transform.localPosition.x + DiffVal<20 && !GameObject.Find("player_car").animation.IsPlaying("Right_11111")&& !GameObject.Find("player_car").animation.IsPlaying("Left_11111"))
 			{
 				
-				GameObject.Find("player_car").gameObject.animation.Play("Right_11111");
+				GameObject.Find("player_car").animation.Play("Right_11111");
 				GameObject.Find("player_car").transform.localPosition = new Vector3(GameObject.Find("player_car").transform.localPosition.x + DiffVal, 1.11f, 0);
 				DiffVal=3.2f;
 				

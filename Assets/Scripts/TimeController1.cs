@@ -36,10 +36,10 @@ public class TimeController1 : MonoBehaviour {
 		{
 			
 			// Both the check and the move use the DiffVal stored by the previous press.
-			if(transform.position.x + DiffVal<0 &&  !GameObject.Find("CooperMove/cooper7").gameObject.animation.IsPlaying("Right_1111")&& !GameObject.Find("CooperMove/cooper7").gameObject.animation.IsPlaying("Left_1111"))
+			if(transform.position.x + DiffVal<0 &&  !GameObject.Find("CooperMove/cooper7").animation.IsPlaying("Right_1111")&& !GameObject.Find("CooperMove/cooper7").animation.IsPlaying("Left_1111"))
 			{
 				
-				GameObject.Find("CooperMove/cooper7").gameObject.animation.Play("Right_1111");
+				GameObject.Find("CooperMove/cooper7").animation.Play("Right_1111");
 				// y and z reset to 0 on every move.
 				transform.position = new Vector3(transform.position.x + DiffVal, 0, 0);
 				
@@ -53,10 +53,10 @@ public class TimeController1 : MonoBehaviour {
 		if(Input.GetKeyDown(KeyCode.LeftArrow))
 		{
 			
-			if(transform.position.x + DiffVal>-2.6f && !GameObject.Find("CooperMove/cooper7").gameObject.animation.IsPlaying("Right_1111")&& !GameObject.Find("CooperMove/cooper7").gameObject.animation.IsPlaying("Left_1111"))
+			if(transform.position.x + DiffVal>-2.6f && !GameObject.Find("CooperMove/cooper7").animation.IsPlaying("Right_1111")&& !GameObject.Find("CooperMove/cooper7").animation.IsPlaying("Left_1111"))
 			{
 				
-				GameObject.Find("CooperMove/cooper7").gameObject.animation.Play("Left_1111");
+				GameObject.Find("CooperMove/cooper7").animation.Play("Left_1111");
 				transform.position = new Vector3(transform.position.x + DiffVal, 0, 0);
 				
 				DiffVal=-2.5f;

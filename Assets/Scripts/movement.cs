@@ -31,7 +31,7 @@ public class movement : MonoBehaviour {
 			
 			TerrainIndex++;
 			
-			Inst.gameObject.name = "Plane"+TerrainIndex;
+			Inst.name = "Plane"+TerrainIndex;
 			
 			timer=0;
 			

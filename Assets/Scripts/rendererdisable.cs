@@ -34,7 +34,7 @@ public class rendererdisable : MonoBehaviour {
 		{
 			foreach (Renderer rend in arr)
 			{
-				rend.renderer.enabled = true;
+				rend.enabled = true;
 			}
 		}
 		
@@ -42,7 +42,7 @@ public class rendererdisable : MonoBehaviour {
 		{
 			foreach(Renderer rend in arr)
 				{
-				rend.renderer.enabled = false;
+				rend.enabled = false;
 			}
 		}
 	}

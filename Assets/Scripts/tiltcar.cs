@@ -39,8 +39,7 @@ public class tiltcar : MonoBehaviour {
 			Vector3 dir = Vector3.zero;
 			dir.x = Input.acceleration.x;
 			var eulers = Input.acceleration.x * 2;
-			var eulers1 = Input.acceleration.x * 2;
-			CarBody.transform.eulerAngles = new Vector3 (0, eulers1*SusEffect_Y, eulers*SusEffect);
+			CarBody.transform.eulerAngles = new Vector3 (0, eulers*SusEffect_Y, eulers*SusEffect);
 
 			dirtilt = dir;
 			// Caps tilt input at length 1, so movement never exceeds TiltCarSpeed units per

@@ -53,7 +53,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get; private set; }
-		public GameObject gameObject { get { return this; } }
 		public Collider collider { get { return GetComponent<Collider> (); } }
 		public Animation animation { get { return GetComponent<Animation> (); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture> (); } }
@@ -119,7 +118,6 @@ namespace UnityEngine
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody> (); } }
 		public Renderer renderer { get { return GetComponent<Renderer> (); } }
-		public AudioSource audio { get { return GetComponent<AudioSource> (); } }
 
 		public T GetComponent<T> () where T : Component
 		{
