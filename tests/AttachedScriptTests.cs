@@ -19,9 +19,9 @@ public class Spawned : MonoBehaviour
 }
 
 /// <summary>
-/// The jobs of scripts that a scene designer attaches: each test puts them on objects and runs frames.
+/// What the scripts that a scene designer attaches do: each test puts them on objects and runs frames.
 /// </summary>
-public class AttachedJobTests : EngineTest
+public class AttachedScriptTests : EngineTest
 {
 	static void Cars (bool rendered)
 	{

@@ -4,10 +4,10 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs of the four scenes, started as the start program starts them and driven through its
+/// What the four scenes do, started as the start program starts them and driven through its
 /// commands.
 /// </summary>
-public class SceneJobTests : EngineTest
+public class SceneTests : EngineTest
 {
 	/// <summary>
 	/// The race with car n, as car selection leaves it; unless it may crash, the car's collider is
