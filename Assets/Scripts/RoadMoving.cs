@@ -32,9 +32,7 @@ public class RoadMoving : MonoBehaviour {
 	/// </summary>
 	public static void PlanesRegeneration(){
 		
-		Vector3 myPosition = new Vector3(GameObject.Find("Road"+Num).transform.position.x,
-		                                 GameObject.Find("Road"+Num).transform.position.y,
-		                                 GameObject.Find("Road"+Num).transform.position.z);
+		Vector3 myPosition = GameObject.Find("Road"+Num).transform.position;
 		
 		NewRoad = (GameObject)Instantiate(Resources.Load("Road"),
 		                              new Vector3(myPosition.x, 1, myPosition.z+2564.483F), Quaternion.identity);
